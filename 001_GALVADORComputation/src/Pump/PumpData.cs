@@ -1,0 +1,87 @@
+using GALVADOR.Common.ExceptionMng;
+
+namespace GALVADOR.Computation.Pump
+{
+    /// <summary>
+    /// Three rating points of a pump curve: churn, nominal and overload.
+    /// </summary>
+    public abstract class PumpData
+    {
+        internal double _churnflow, _churnpressure, _nominalflow, _nominalpressure, _overloadflow, _overloadpressure;
+
+        /// <summary>
+        /// Churn flow may be zero. All other values must be strictly positive.
+        /// </summary>
+        public double ChurnFlow {
+            get {
+                return (double)_churnflow;
+            }
+            set {
+                if (value < 0) {
+                    throw new ValLessZeroException(value);
+                }
+                _churnflow = value;
+            }
+        }
+
+        public double ChurnPressure {
+            get {
+                return (double)_churnpressure;
+            }
+            set {
+                if (value <= 0) {
+                    throw new ValLessEqualZeroException(value);
+                }
+                _churnpressure = value;
+            }
+        }
+
+        public double NominalFlow {
+            get {
+                return (double)_nominalflow;
+            }
+            set {
+                if (value <= 0) {
+                    throw new ValLessEqualZeroException(value);
+                }
+                _nominalflow = value;
+            }
+        }
+
+        public double NominalPressure {
+            get {
+                return (double)_nominalpressure;
+            }
+            set {
+                if (value <= 0) {
+                    throw new ValLessEqualZeroException(value);
+                }
+                _nominalpressure = value;
+            }
+        }
+
+        public double OverLoadFlow {
+            get {
+                return (double)_overloadflow;
+            }
+            set {
+                if (value <= 0) {
+                    throw new ValLessEqualZeroException(value);
+                }
+                _overloadflow = value;
+            }
+        }
+
+        public double OverLoadPressure {
+            get {
+                return (double)_overloadpressure;
+            }
+            set {
+                if (value <= 0) {
+                    throw new ValLessEqualZeroException(value);
+                }
+                _overloadpressure = value;
+            }
+        }
+    }
+}
