@@ -1,4 +1,4 @@
-using GALVADOR.Common;
+using Constant = GALVADOR.Common.Constant;
 
 namespace GALVADOR.InterfUnitAppComp.Piping.Mechanical;
 
