@@ -1,8 +1,8 @@
 namespace GALVADOR.InterfUnitAppComp.Piping.Hydraulic;
 
 /// <summary>
-/// Adds imperial views to the fitting engine. The metric getters return the inherited values, taken
-/// here to be metres.
+/// Adds imperial views to the fitting engine. The metric getters return the inherited values:
+/// lengths in metres, the Sch 40 internal diameter in millimetres.
 /// </summary>
 public class FittingEquivLenghtIE : GALVADOR.Computation.Piping.Hydraulic.FittingsEquivLenght
 {
@@ -40,14 +40,14 @@ public class FittingEquivLenghtIE : GALVADOR.Computation.Piping.Hydraulic.Fittin
 
    public double InternalDiamSch40Metric { get { return InternalDiamSch40; } }
    /// <summary>
-   /// The internal diameter in inches, for example 0.0254 m gives 1 in.
+   /// The internal diameter in inches, for example 25.4 mm gives 1 in.
    /// </summary>
    public double  InternalDiamSch40Imperial 
    {
       get 
       { 
-         IntDiamSchedule40.Meter = InternalDiamSch40;
-         IntDiamSchedule40.ConvFromMeter();
+         IntDiamSchedule40.Milimeter = InternalDiamSch40;
+         IntDiamSchedule40.ConvFromMilimeter();
          return IntDiamSchedule40.Inch; 
       }
    }

@@ -1,5 +1,6 @@
 using GALVADOR.Computation.Piping.Hydraulic;
 using GALVADOR.UnitConv;
+using GALVADOR.Common.Constant;
 
 namespace GALVADOR.InterfUnitAppComp.Piping.Hydraulic
 {
@@ -194,6 +195,9 @@ namespace GALVADOR.InterfUnitAppComp.Piping.Hydraulic
             }
         }
 
+        /// <summary>
+        /// Loss per length of pipe: bar per metre, or psi per foot.
+        /// </summary>
         public double FrictionLoss
         {
             get
@@ -201,7 +205,7 @@ namespace GALVADOR.InterfUnitAppComp.Piping.Hydraulic
                 if (!_imperial)
                     return _frictionloss.Bar;
                 else
-                    return _frictionloss.PoundForcSqInch;
+                    return _frictionloss.PoundForcSqInch / MetertoFeet.ConstLenghtMeterFoot;
             }
         }
 
