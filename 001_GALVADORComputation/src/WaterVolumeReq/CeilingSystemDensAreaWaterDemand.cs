@@ -72,13 +72,15 @@ namespace GALVADOR.Computation.WaterVolumeReq
 
         /// <summary>
         /// Flow equals remote area times density. Example: 260 m² at 5 per m² gives 1300, whatever
-        /// the coverage per sprinkler.
+        /// the coverage per sprinkler. The sprinkler pressure is that of one sprinkler discharging
+        /// coverage times density, P = (Q / K)², as in Sprinkler.CalculatePressure.
         /// </summary>
         public void Calculate()
         {
             // Not rounded to whole sprinklers, so 260 / 12 stays about 21.67.
             _sprinklernumber = _remotearea / _sprinklercoverage;
             _totalflow = _sprinklernumber * _sprinklercoverage * _density;
+            _sprinklerpressure = Math.Pow(_sprinklercoverage * _density / _sprinklerK, 2.0);
         }
     }
 }

@@ -144,6 +144,7 @@ namespace GALVADOR.InterfUnitAppComp.WaterVolumeReq
             _waterreqestimceilingsystemdensareawaterdemandestimation.Density = _dischargedensity.LiterpersqMeterMinute;
             _waterreqestimceilingsystemdensareawaterdemandestimation.RemoteArea = _remotearea.SqMeter;
             _waterreqestimceilingsystemdensareawaterdemandestimation.SprinklerCoverage = _sprinklercoverage.SqMeter;
+            _waterreqestimceilingsystemdensareawaterdemandestimation.SprinklerK = _sprinklerkfactor.Metric;
         }
         /// <summary>
         /// The order matters: inputs must be transferred before computing, and outputs converted
@@ -163,6 +164,8 @@ namespace GALVADOR.InterfUnitAppComp.WaterVolumeReq
         {
             _totalflow.LiterMinute = _waterreqestimceilingsystemdensareawaterdemandestimation.TotalFlow;
             _totalflow.ConvFromLiterMinute();
+            _sprinklerpressure.Bar = _waterreqestimceilingsystemdensareawaterdemandestimation.SprinklerPressure;
+            _sprinklerpressure.ConvFromBar();
         }
     }
 }

@@ -79,8 +79,8 @@ namespace GALVADOR.Computation.Piping.Hydraulic
 
 		public void CalculateNumSpkPressureDimenFM()
 		{
-			// Unlike the other variants this does not set coverage first, so it uses whatever
-			// coverage was already on the sprinkler.
+			// The spacing coverage, the same one that is set back after the run.
+			_sprinklerremar.Coverage = _distspk * _distbchline;
 			CalculateAreaParam();
 			CalculateFMRemoteAreaSurface();
 			CalculateRemoteArea();
