@@ -64,8 +64,8 @@ namespace GALVADOR.InterfUnitAppComp.Tank //TankIe
             }
         }
         /// <summary>
-        /// Unlike the other lengths, the unit is millimetres in metric and inches in imperial,
-        /// although the computation later receives metres.
+        /// Unlike the other lengths, the unit is millimetres in metric and inches in imperial; the
+        /// cylinder computation receives metres, the rectangular one millimetres.
         /// </summary>
         public double SteelThickness
         {

@@ -58,14 +58,14 @@ namespace GALVADOR.InterfUnitAppComp.Tank //TankRectangularIe
             _imperial = ImperialUnit;
         }
         /// <summary>
-        /// All lengths go across in metres, including steel thickness entered in millimetres or
-        /// inches.
+        /// All lengths go across in metres, except the steel thickness, which the computation takes in
+        /// millimetres.
         /// </summary>
         private void TransferInputData()
         {
             _tankrectangular.InternalLenght = _internallenght.Meter;
             _tankrectangular.InternalWidht = _internalwidht.Meter;
-            _tankrectangular.SteelThickness = _steelthickness.Meter;
+            _tankrectangular.SteelThickness = _steelthickness.Milimeter;
             _tankrectangular.TotalHeight = _totalheight.Meter;
             _tankrectangular.LeewayHeight= _leewayheight.Meter;
             _tankrectangular.SuctionHeight = _suctionheight.Meter;

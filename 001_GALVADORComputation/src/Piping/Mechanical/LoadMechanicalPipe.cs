@@ -46,6 +46,15 @@ namespace GALVADOR.Computation.Piping.Mechanical
             }
         }
 
+        //Load of the Water filling a Straight Pipe in Newtons
+        public double WaterLoad
+        {
+            get
+            {
+                return _waterload;
+            }
+        }
+
         //Load of a Straight Pipe in Newtons per meter of Lenght
         public double SteelWaterLoadLenght
         {

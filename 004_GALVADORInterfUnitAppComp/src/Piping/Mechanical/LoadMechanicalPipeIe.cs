@@ -355,9 +355,12 @@ public class LoadMechanicalPipeIe
         _steelload.Newton = _loadmechanicalpipe.SteelLoad;
         _steelload.ConvFromNewton();
 
-        // This one is filled from the per-length steel-and-water value, not from a total.
-        _steelwaterload.Newton = _loadmechanicalpipe.SteelWaterLoadLenght;
-        _steelwaterload.ConvFromNewton();
+        // The per-length steel-and-water value, read by LoadLenght.
+        _loadlenght.Newton = _loadmechanicalpipe.SteelWaterLoadLenght;
+        _loadlenght.ConvFromNewton();
+
+        _waterload.Newton = _loadmechanicalpipe.WaterLoad;
+        _waterload.ConvFromNewton();
 
 
         _load.Newton = _loadmechanicalpipe.Load;

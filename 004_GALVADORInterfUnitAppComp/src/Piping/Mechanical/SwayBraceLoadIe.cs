@@ -1,3 +1,5 @@
+using GALVADOR.Common.Constant;
+
 namespace GALVADOR.InterfUnitAppComp.Piping.Mechanical;
 
 public abstract class SwayBraceLoadIe
@@ -91,8 +93,8 @@ public abstract class SwayBraceLoadIe
    }
 
    /// <summary>
-   /// Load per length from CalculateForceLength, read in newtons or pound-force. It stays zero
-   /// until that method has run.
+   /// Load per length from CalculateForceLength, read in newtons per metre or pound-force per foot.
+   /// It stays zero until that method has run.
    /// </summary>
    public double PipeALoadLenght 
    {
@@ -101,7 +103,7 @@ public abstract class SwayBraceLoadIe
          if ( _imperial == false )
             return _pipeAforcelenght.Newton;
          else
-            return _pipeAforcelenght.PoundForce;   
+            return _pipeAforcelenght.PoundForce / MetertoFeet.ConstLenghtMeterFoot;
       }
    }
 
@@ -182,7 +184,7 @@ public abstract class SwayBraceLoadIe
          if ( _imperial == false )
             return _pipeBforcelenght.Newton;
          else
-            return _pipeBforcelenght.PoundForce;   
+            return _pipeBforcelenght.PoundForce / MetertoFeet.ConstLenghtMeterFoot;
       }
    }
 
@@ -260,7 +262,7 @@ public abstract class SwayBraceLoadIe
          if ( _imperial == false )
             return _pipeCforcelenght.Newton;
          else
-            return _pipeCforcelenght.PoundForce;   
+            return _pipeCforcelenght.PoundForce / MetertoFeet.ConstLenghtMeterFoot;
       }
    }
 
@@ -338,7 +340,7 @@ public abstract class SwayBraceLoadIe
          if ( _imperial == false )
             return _pipeDforcelenght.Newton;
          else
-            return _pipeDforcelenght.PoundForce;   
+            return _pipeDforcelenght.PoundForce / MetertoFeet.ConstLenghtMeterFoot;
       }
    }
 
@@ -416,7 +418,7 @@ public abstract class SwayBraceLoadIe
          if ( _imperial == false )
             return _pipeEforcelenght.Newton;
          else
-            return _pipeEforcelenght.PoundForce;   
+            return _pipeEforcelenght.PoundForce / MetertoFeet.ConstLenghtMeterFoot;
       }
    }
 
