@@ -299,10 +299,6 @@ namespace GALVADOR.InterfUnitAppComp.Pump
                 return _adjustedtestoverloadpressure.PoundForcSqInch;
                 }
             }
-        /// <summary>
-        /// This holder is never assigned anywhere in this class. It keeps whatever state it was
-        /// created with.
-        /// </summary>
         public double NominalAdjustedPerformanceFlow
             {
             get
@@ -397,6 +393,8 @@ namespace GALVADOR.InterfUnitAppComp.Pump
             _adjustedtestoverloadflow.ConvFromLiterMinute();
             _adjustedtestoverloadpressure.Bar = _pumpperformance.AdjustedTestOverloadPressure;
             _adjustedtestoverloadpressure.ConvFromBar();
+            _nominaladjustedperformanceflow.LiterMinute = _pumpperformance.NominalAdjustedPerformanceFlow;
+            _nominaladjustedperformanceflow.ConvFromLiterMinute();
             }
         }
     }
