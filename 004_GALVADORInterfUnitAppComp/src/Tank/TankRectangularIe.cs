@@ -58,8 +58,8 @@ namespace GALVADOR.InterfUnitAppComp.Tank //TankRectangularIe
             _imperial = ImperialUnit;
         }
         /// <summary>
-        /// All lengths go across in metres, except the steel thickness, which the computation takes in
-        /// millimetres.
+        /// All lengths go across in metres, except the steel thickness, which the computation takes
+        /// in millimetres.
         /// </summary>
         private void TransferInputData()
         {
