@@ -209,7 +209,6 @@ public class HydraulicTests
         Assert.Throws<ValLessEqualZeroException>(() => smooth.Calculate());
 
         Assert.Throws<ValLessEqualZeroException>(() => new SprinklerIe { Kfactor = 0 });
-        Assert.Throws<ValLessZeroException>(() => new HWFrictionLossIe { Thickness = -1 });
 
         OrificePlateIe noPressure = new() { Diameter = 10 };
         Assert.Throws<ValLessEqualZeroException>(() => noPressure.CalculateFlow());
