@@ -112,6 +112,18 @@ public class PumpTests
         Assert.Equal(264 * 2900 / 2850.0, imperial.AdjustedTestNominalFlow, 6);
         Assert.Equal(249.11, imperial.NominalAdjustedPerformanceFlow, 2);
         Assert.Equal(94.36, imperial.PerformanceValue, 2);
+
+        // Same speed and the reference 8 bar met exactly: the rating is the test's nominal flow.
+        PumpPerformanceIe exact = Performance(false, 10, 8, 5.2, 0, 1000, 1500, 9.5, 8, 5.0);
+        exact.TestRPM = 2900;
+        exact.Calculate();
+        Assert.Equal(1000, exact.NominalAdjustedPerformanceFlow, 9);
+
+        // A weak pump, churn 7 bar below the reference 8 bar, gives no flow there.
+        exact.TestChurnPressure = 7;
+        exact.TestNominalPressure = 6;
+        exact.Calculate();
+        Assert.Equal(0, exact.PerformanceValue);
     }
 
     [Fact]
@@ -171,8 +183,8 @@ public class PumpTests
         Assert.Equal(11.311, nfpa.JockeyStartPress, 9);
         Assert.Equal(12, nfpa.JockeyStopPress, 9);
         Assert.Equal(11.311 - 0.3445, nfpa.MainPumpOneSPress, 9);
-        Assert.Equal(11.311 - 0.689, nfpa.MainPumpTwoSPress, 9);
-        Assert.Equal(11.311 - 1.378, nfpa.MainPumpThreeSPress, 9);
+        Assert.Equal(11.311 - 0.3445 - 0.689, nfpa.MainPumpTwoSPress, 9);
+        Assert.Equal(11.311 - 0.3445 - 1.378, nfpa.MainPumpThreeSPress, 9);
         nfpa.ImperialUnit = true;
         nfpa.PumpsConfig = 1;
         nfpa.ChurmPressure = 145;

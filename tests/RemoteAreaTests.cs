@@ -120,14 +120,14 @@ public class RemoteAreaTests
     {
         RemoteAreaSpkPressureIe esfr = new()
         {
-            ESFRSpkCalculation = true, DistSpk = 3, DistBchline = 3, SpkFactorK = 202, SpkPressure = 3.5, RemAreaNumSpk = 12,
+            ESFRSpkCalculation = true, DistSpk = 3, DistBchline = 3.5, SpkFactorK = 202, SpkPressure = 3.5, RemAreaNumSpk = 12,
             RemAreaCoef = 1.2
         };
         esfr.CalculateNumSpkPressureDimenUNE();
         Assert.Equal(3, esfr.RemAreaNumBchlin);
         Assert.Equal(4, esfr.RemAreaNumSpkBchlin);
         Assert.Equal(0, esfr.RemAreaNumSpkAdjBchlin);
-        Assert.Equal(9, esfr.RemAreaLenght, 9);
+        Assert.Equal(12, esfr.RemAreaLenght, 9);
     }
 
     [Fact]

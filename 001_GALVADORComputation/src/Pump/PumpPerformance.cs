@@ -260,7 +260,7 @@ namespace GALVADOR.Computation.Pump
 
 
         /// <summary>
-        /// Stays zero until Calculate finds one of the branches below applicable.
+        /// Stays zero until Calculate runs.
         /// </summary>
         public double NominalAdjustedPerformanceFlow
         {
@@ -302,8 +302,11 @@ namespace GALVADOR.Computation.Pump
                 CalculateNominalAdjustedFlowRatedPressureRight();
 
 
-            // When the reference pressure exactly equals the adjusted nominal pressure, no branch
-            // runs. The flow from an earlier Calculate call, or zero, is then kept.
+            // When the reference pressure exactly equals the adjusted nominal pressure, the pump
+            // gives its adjusted nominal flow there.
+            if (this.ReferenceNominalPressure == this.AdjustedTestPumpNominal.PumpPressureAdjusted)
+                _nominaladjustedperformanceflow = this.AdjustedTestPumpNominal.PumpFlowAdjusted;
+
             if ((this.ReferenceNominalPressure > this.AdjustedTestPumpNominal.PumpPressureAdjusted) && (this.ReferenceNominalFlow == this.AdjustedTestPumpNominal.PumpFlowAdjusted))
                 CalculateNominalAdjustedFlowRatedPressureLeft();
 
@@ -319,12 +322,12 @@ namespace GALVADOR.Computation.Pump
         /// <summary>
         /// Interpolates linearly between churn and nominal to find the flow at the reference
         /// pressure. The churn point is taken as zero flow. Example: churn 10, nominal 8 at flow
-        /// 100, reference 9 gives 100*(9-10)/(8-10)=50.
+        /// 100, reference 9 gives 100*(9-10)/(8-10)=50. A reference above churn gives zero.
         /// </summary>
         private void CalculateNominalAdjustedFlowRatedPressureLeft()
         {
             // The result is undefined if the adjusted churn and nominal pressures are equal.
-            _nominaladjustedperformanceflow = Math.Abs(this.AdjustedTestPumpNominal.PumpFlowAdjusted * (this.ReferenceNominalPressure - this.AdjustedTestPumpChurn.PumpPressureAdjusted) / (this.AdjustedTestPumpNominal.PumpPressureAdjusted - this.AdjustedTestPumpChurn.PumpPressureAdjusted));
+            _nominaladjustedperformanceflow = Math.Max(0.0, this.AdjustedTestPumpNominal.PumpFlowAdjusted * (this.ReferenceNominalPressure - this.AdjustedTestPumpChurn.PumpPressureAdjusted) / (this.AdjustedTestPumpNominal.PumpPressureAdjusted - this.AdjustedTestPumpChurn.PumpPressureAdjusted));
         }
 
         /// <summary>

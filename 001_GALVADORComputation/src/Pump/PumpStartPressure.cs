@@ -213,7 +213,7 @@ namespace GALVADOR.Computation.Pump
             {
                 case 1:
                     // The first main pump starts half an increment below the jockey start, and
-                    // later pumps start 1 and 2 whole increments below it.
+                    // each later pump one whole increment below the one before.
                     this._mainpumponespress = _jockeystartpress - _incrmain / 2;
                     this._mainpumptwospress = 0;
                     this._mainpumpthreespress = 0;
@@ -221,14 +221,14 @@ namespace GALVADOR.Computation.Pump
 
                 case 2:
                     this._mainpumponespress = _jockeystartpress - _incrmain / 2;
-                    this._mainpumptwospress = _jockeystartpress - (_incrmain * 1);
+                    this._mainpumptwospress = _jockeystartpress - _incrmain / 2 - (_incrmain * 1);
                     this._mainpumpthreespress = 0;
                     break;
 
                 case 3:
                     this._mainpumponespress = _jockeystartpress - _incrmain / 2;
-                    this._mainpumptwospress = _jockeystartpress - (_incrmain * 1);
-                    this._mainpumpthreespress = _jockeystartpress - (_incrmain * 2);
+                    this._mainpumptwospress = _jockeystartpress - _incrmain / 2 - (_incrmain * 1);
+                    this._mainpumpthreespress = _jockeystartpress - _incrmain / 2 - (_incrmain * 2);
                     break;
             }
         }

@@ -328,7 +328,7 @@ namespace GALVADOR.Computation.Piping.Hydraulic
 				_remareanumbchlin = 3.0;
 				_remareanumspkbchlin = 4.0;
 				_remareanumspkadjbchlin = 0.0;
-				_remarealenght = _distspk * _remareanumbchlin;
+				_remarealenght = _distspk * _remareanumspkbchlin;
 			}
 		}
 	}
