@@ -1,3 +1,4 @@
+using GALVADOR.Data.Pipe;
 using GALVADOR.InterfUnitAppComp.Piping.Hydraulic;
 
 public class DataTablesTests
@@ -25,5 +26,17 @@ public class DataTablesTests
         Assert.Equal(sch40bore, fittings.InternalDiamSch40Metric, 9);
         Assert.Equal(nfpa, fittings.NfpaAdjustVal, 9);
         Assert.Equal(6.0 * 1.33 * nfpa, fittings.FittingEquivLenghtAdjustedMetric, 9);
+
+        // Dry-system steel, C = 100.
+        fittings.HWCFactorIndex = 13;
+        fittings.Calculate();
+        Assert.Equal(0.713, fittings.HWCoefFactor, 9);
+    }
+
+    [Fact]
+    public void DiameterTablesReadTheirOwnMaterial()
+    {
+        Assert.Equal(76.9, new DuctilCastIronDiameterData().GetPipeExternalDiameterMet(4));
+        Assert.Equal(355.0, new PEADExternalDiameterData().GetPipeExternalDiameterMet(14));
     }
 }

@@ -73,8 +73,7 @@ namespace GALVADOR.Data.Pipe {
             _coefhw[12] = 120;
             _coefhw[13] = 100;
 
-            // Factors are relative to 1.000, which is used for C=120 (rows 0 and 12) and also for
-            // row 13.
+            // Factors are relative to 1.000, which is used for C=120 (rows 0 and 12).
             _coefequivlenght[0] = 1.000;
             _coefequivlenght[1] = 0.587;
             _coefequivlenght[2] = 0.472;
@@ -88,7 +87,7 @@ namespace GALVADOR.Data.Pipe {
             _coefequivlenght[10] = 1.51;
             _coefequivlenght[11] = 1.51;
             _coefequivlenght[12] = 1.000;
-            _coefequivlenght[13] = 1.000;
+            _coefequivlenght[13] = 0.713;
 
             _dataupperlimit = _coefhw.GetUpperBound(0);
 

@@ -1,7 +1,7 @@
 namespace GALVADOR.Data.Pipe {
     /// <summary>
     /// Keeps its own diameter array and its own DataUpperLimit, which hide the base class members
-    /// of the same name. The inherited getters still read the base class's steel array.
+    /// of the same name. The constructor hands the array to the inherited getters.
     /// </summary>
     public class DuctilCastIronDiameterData : ExternalDiameterData {
 
@@ -29,6 +29,7 @@ namespace GALVADOR.Data.Pipe {
             _pipeexternaldiameter[13] = 427.7;
 
             _dataupperlimit = _pipeexternaldiameter.GetUpperBound(0);
+            base._pipeexternaldiameter = _pipeexternaldiameter;
         }
     }
 }

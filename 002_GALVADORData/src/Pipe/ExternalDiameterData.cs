@@ -9,10 +9,10 @@ namespace GALVADOR.Data.Pipe {
         public int DataUpperLimit { get { return _dataupperlimit; } }
 
         /// <summary>
-        /// Steel outside diameters. This array is what the getters read and what sets
-        /// DataUpperLimit.
+        /// Steel outside diameters. This array is what the getters read, unless a derived table
+        /// puts its own in its place, and what sets DataUpperLimit.
         /// </summary>
-        private readonly double[] _pipeexternaldiameter = new double[14];
+        protected double[] _pipeexternaldiameter = new double[14];
         /// <summary>
         /// Ductile cast iron diameters. The first four entries are 0.0, meaning no value is given
         /// for those sizes. No getter in this class reads this array.

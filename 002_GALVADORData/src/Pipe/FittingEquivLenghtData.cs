@@ -314,7 +314,7 @@ namespace GALVADOR.Data.Pipe {
                     _note = _fittingnote[0, descriptionlangindex];
                     break;
                 case 2:
-                    _note = _fittingnote[2, descriptionlangindex];
+                    _note = _fittingnote[1, descriptionlangindex] + "\r\n" + _fittingnote[2, descriptionlangindex];
                     break;
                 case 3:
                     // This fitting cites notes 2 and 4, so both are joined on separate lines with

@@ -11,8 +11,8 @@ namespace GALVADOR.Data.Pipe {
 
         public PEADExternalDiameterData () {
 
-            // Whole-millimetre outside diameters in ascending order. The inherited getters do not
-            // read this array.
+            // Whole-millimetre outside diameters in ascending order, handed to the inherited
+            // getters below.
             _pipeexternaldiameter[0] = 25.0;
             _pipeexternaldiameter[1] = 32.0;
             _pipeexternaldiameter[2] = 40.0;
@@ -30,6 +30,7 @@ namespace GALVADOR.Data.Pipe {
             _pipeexternaldiameter[14] = 355.0;
 
             _dataupperlimit = _pipeexternaldiameter.GetUpperBound(0);
+            base._pipeexternaldiameter = _pipeexternaldiameter;
         }
     }
 }
