@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 using GALVADOR.FileMngr;
 
@@ -53,6 +54,19 @@ public class FileMngrTests : IDisposable
 
         PumpDataXMLMngr.EditPumpTechDataValue(path, "pumpmodel", "X-100");
         Assert.Equal("X-100", PumpDataXMLMngr.GetPumpTechData(path)[3]);
+
+        // A culture whose short dates can be under 10 characters keeps the date alone.
+        CultureInfo before = CultureInfo.CurrentCulture, culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        culture.DateTimeFormat.ShortDatePattern = "d/M/yyyy";
+        CultureInfo.CurrentCulture = culture;
+        try
+        {
+            Assert.Equal("5/1/2026", PumpDataXMLMngr.ConvertDateString(new DateTime(2026, 1, 5, 14, 30, 0).ToString()));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = before;
+        }
     }
 
     [Fact]

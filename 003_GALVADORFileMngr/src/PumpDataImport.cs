@@ -11,8 +11,8 @@ namespace GALVADOR.FileMngr
         // Import Pump specification from stb file
         public static string[] ImportPumpTechStringData (string PathFile)
         {
-            FileStream stmpumpdata = new (PathFile, FileMode.Open, FileAccess.Read);
-            BinaryReader readerpumpdata = new (stmpumpdata, Encoding.UTF8);
+            using FileStream stmpumpdata = new (PathFile, FileMode.Open, FileAccess.Read);
+            using BinaryReader readerpumpdata = new (stmpumpdata, Encoding.UTF8);
             string[] pumptechdata = new string[12];
             // The leading Int32 is read only to step past it; its value is not used.
             int templength = readerpumpdata.ReadInt32();
@@ -43,8 +43,8 @@ namespace GALVADOR.FileMngr
         {
             string TestDate;
 
-            FileStream stmpumpdata = new(PathFile, FileMode.Open, FileAccess.Read);
-            BinaryReader readerpumpdata = new(stmpumpdata, Encoding.UTF8);
+            using FileStream stmpumpdata = new(PathFile, FileMode.Open, FileAccess.Read);
+            using BinaryReader readerpumpdata = new(stmpumpdata, Encoding.UTF8);
            
                 int templength = readerpumpdata.ReadInt32();
                 // The test date is the first string after the leading Int32, so it is the same
@@ -63,8 +63,8 @@ namespace GALVADOR.FileMngr
             int datatestAmount;
             int datatestTeethAmount;
 
-            FileStream stmpumpdata = new(PathFile, FileMode.Open, FileAccess.Read);
-            BinaryReader readerpumpdata = new(stmpumpdata, Encoding.UTF8);
+            using FileStream stmpumpdata = new(PathFile, FileMode.Open, FileAccess.Read);
+            using BinaryReader readerpumpdata = new(stmpumpdata, Encoding.UTF8);
             int templength = readerpumpdata.ReadInt32();
           
             // Reading pump technical data to match beginning of test data 

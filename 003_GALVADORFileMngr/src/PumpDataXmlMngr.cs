@@ -610,11 +610,10 @@ namespace GALVADOR.FileMngr
         }
 
         /// <summary>
-        /// Keeps the first 10 characters of the text. It throws ArgumentOutOfRangeException when
-        /// the text is shorter, and the result depends on the current culture's date format.
+        /// Keeps the date of a date and time text, in the current culture's short date format.
         /// </summary>
         public static string ConvertDateString(string dateString)
-        { return dateString.Substring(0, 10); }
+        { return DateTime.Parse(dateString).ToShortDateString(); }
 
         public static string TodayDateString()
         { return ConvertDateString(DateTime.Now.ToString()); }
