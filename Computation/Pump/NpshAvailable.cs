@@ -60,19 +60,19 @@ namespace GALVADOR.Computation.Pump
 
         public double SuctionHeight {
             get {
-                return (double)_suctionheight;
+                return _suctionheight;
             }
         }
 
         public double ElevationAdjust {
             get {
-                return (double)_elevationadjust;
+                return _elevationadjust;
             }
         }
 
         public double AvailableNPSH {
             get {
-                return (double)_availablenpsh;
+                return _availablenpsh;
             }
         }
 

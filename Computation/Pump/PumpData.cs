@@ -14,7 +14,7 @@ namespace GALVADOR.Computation.Pump
         /// </summary>
         public double ChurnFlow {
             get {
-                return (double)_churnflow;
+                return _churnflow;
             }
             set {
                 if (value < 0) {
@@ -26,7 +26,7 @@ namespace GALVADOR.Computation.Pump
 
         public double ChurnPressure {
             get {
-                return (double)_churnpressure;
+                return _churnpressure;
             }
             set {
                 if (value <= 0) {
@@ -38,7 +38,7 @@ namespace GALVADOR.Computation.Pump
 
         public double NominalFlow {
             get {
-                return (double)_nominalflow;
+                return _nominalflow;
             }
             set {
                 if (value <= 0) {
@@ -50,7 +50,7 @@ namespace GALVADOR.Computation.Pump
 
         public double NominalPressure {
             get {
-                return (double)_nominalpressure;
+                return _nominalpressure;
             }
             set {
                 if (value <= 0) {
@@ -62,7 +62,7 @@ namespace GALVADOR.Computation.Pump
 
         public double OverLoadFlow {
             get {
-                return (double)_overloadflow;
+                return _overloadflow;
             }
             set {
                 if (value <= 0) {
@@ -74,7 +74,7 @@ namespace GALVADOR.Computation.Pump
 
         public double OverLoadPressure {
             get {
-                return (double)_overloadpressure;
+                return _overloadpressure;
             }
             set {
                 if (value <= 0) {

@@ -12,7 +12,7 @@ namespace GALVADOR.Computation.Pump
 
         public double PumpFlow {
             get {
-                return (double)_pumpflow;
+                return _pumpflow;
             }
             set {
                 if (value < 0) {
@@ -24,7 +24,7 @@ namespace GALVADOR.Computation.Pump
 
         public double PumpPressure {
             get {
-                return (double)_pumppressure;
+                return _pumppressure;
             }
             set {
                 if (value <= 0) {
@@ -36,7 +36,7 @@ namespace GALVADOR.Computation.Pump
 
         public double PumpAbsPower {
             get {
-                return (double)_pumpabspower;
+                return _pumpabspower;
             }
             set {
                 if (value <= 0) {
@@ -48,7 +48,7 @@ namespace GALVADOR.Computation.Pump
 
         public double PumpRPM {
             get {
-                return (double)_pumprpm;
+                return _pumprpm;
             }
             set {
                 if (value <= 0) {
@@ -63,7 +63,7 @@ namespace GALVADOR.Computation.Pump
         /// </summary>
         public double PumpRPMAdjusted {
             get {
-                return (double)_pumprpmadjusted;
+                return _pumprpmadjusted;
             }
             set {
                 if (value <= 0) {
@@ -75,19 +75,19 @@ namespace GALVADOR.Computation.Pump
 
         public double PumpFlowAdjusted {
             get {
-                return (double)_pumpflowadjusted;
+                return _pumpflowadjusted;
             }
         }
 
         public double PumpPressureAdjusted {
             get {
-                return (double)_pumppressureadjusted;
+                return _pumppressureadjusted;
             }
         }
 
         public double PumpAbsPowerAdjusted {
             get {
-                return (double)_pumpabspoweradjusted;
+                return _pumpabspoweradjusted;
             }
         }
 
@@ -96,15 +96,15 @@ namespace GALVADOR.Computation.Pump
         /// </summary>
         public void Calculate()
         {
-            _rpmratio = (double)(_pumprpmadjusted / _pumprpm);
+            _rpmratio = _pumprpmadjusted / _pumprpm;
             // Flow scales with the speed ratio. Example: 1450 to 2900 rpm gives a ratio of 2, so
             // flow doubles.
-            _pumpflowadjusted = (double)(_pumpflow * _rpmratio);
+            _pumpflowadjusted = _pumpflow * _rpmratio;
             // Pressure scales with the ratio squared, so a ratio of 2 gives four times the
             // pressure.
-            _pumppressureadjusted = (double)(_pumppressure * Math.Pow((double)_rpmratio, 2));
+            _pumppressureadjusted = _pumppressure * Math.Pow(_rpmratio, 2);
             // Power scales with the ratio cubed, so a ratio of 2 gives eight times the power.
-            _pumpabspoweradjusted = (double)(_pumpabspower * Math.Pow((double)_rpmratio, 3));
+            _pumpabspoweradjusted = _pumpabspower * Math.Pow(_rpmratio, 3);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace GALVADOR.Computation.Pump
 
         public double Power {
             get {
-                return (double)_power;
+                return _power;
             }
             set {
                 if (value <= 0) {
@@ -26,7 +26,7 @@ namespace GALVADOR.Computation.Pump
 
         public double Voltage {
             get {
-                return (double)_voltage;
+                return _voltage;
             }
             set {
                 if (value <= 0) {
@@ -38,7 +38,7 @@ namespace GALVADOR.Computation.Pump
 
         public double Intensity {
             get {
-                return (double)_intensity;
+                return _intensity;
             }
             set {
                 if (value <= 0) {
@@ -50,7 +50,7 @@ namespace GALVADOR.Computation.Pump
 
         public double CosPhi {
             get {
-                return (double)_cosphi;
+                return _cosphi;
             }
             set {
                 if (value <= 0) {
@@ -62,7 +62,7 @@ namespace GALVADOR.Computation.Pump
 
         public double Efficiency {
             get {
-                return (double)_efficiency;
+                return _efficiency;
             }
             set {
                 if (value <= 0) {
@@ -77,13 +77,13 @@ namespace GALVADOR.Computation.Pump
         /// </summary>
         public bool CosphiWarning {
             get {
-                return (bool)_cosphiwarning;
+                return _cosphiwarning;
             }
         }
 
         public bool EfficiencyWarning {
             get {
-                return (bool)_efficiencywarning;
+                return _efficiencywarning;
             }
         }
 

@@ -12,7 +12,7 @@ namespace GALVADOR.Computation.Tank
 
         public double Diameter {
             get {
-                return (double)_diameter;
+                return _diameter;
             }
             set {
                 if (value <= 0) {
@@ -24,7 +24,7 @@ namespace GALVADOR.Computation.Tank
 
         public double Height {
             get {
-                return (double)_height;
+                return _height;
             }
             set {
                 if (value <= 0) {
@@ -36,7 +36,7 @@ namespace GALVADOR.Computation.Tank
 
         public double Volume {
             get {
-                return (double)_volume;
+                return _volume;
             }
             set {
                 if (value <= 0) {
@@ -51,7 +51,7 @@ namespace GALVADOR.Computation.Tank
         /// </summary>
         public void CalculateVolume()
         {
-            _volume = Circle.CalculateArea((double)_diameter) * (double)_height;
+            _volume = Circle.CalculateArea(_diameter) * _height;
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace GALVADOR.Computation.Tank
         /// </summary>
         public void CalculateHeight()
         {
-            _height = (double)_volume / Circle.CalculateArea((double)_diameter);
+            _height = _volume / Circle.CalculateArea(_diameter);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace GALVADOR.Computation.Tank
         /// </summary>
         public void CalculateDiameter()
         {
-            _diameter = Circle.CalculateDiameter((double)_volume / (double)_height);
+            _diameter = Circle.CalculateDiameter(_volume / _height);
         }
     }
 }

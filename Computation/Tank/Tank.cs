@@ -20,7 +20,7 @@ namespace GALVADOR.Computation.Tank
 
         public double TotalHeight {
             get {
-                return (double)_totalheight;
+                return _totalheight;
             }
             set {
                 if (value <= 0) {
@@ -31,7 +31,7 @@ namespace GALVADOR.Computation.Tank
         }
         public double SuctionHeight {
             get {
-                return (double)_suctionheight;
+                return _suctionheight;
             }
             set {
                 if (value <= 0) {
@@ -42,7 +42,7 @@ namespace GALVADOR.Computation.Tank
         }
         public double LeewayHeight {
             get {
-                return (double)_leewayheight;
+                return _leewayheight;
             }
             set {
                 if (value <= 0) {
@@ -56,7 +56,7 @@ namespace GALVADOR.Computation.Tank
         /// </summary>
         public double SafetyLoadCoef {
             get {
-                return (double)_safetyloadcoef;
+                return _safetyloadcoef;
             }
             set {
                 if (value < 1) {
@@ -67,7 +67,7 @@ namespace GALVADOR.Computation.Tank
         }
         public double SteelThickness {
             get {
-                return (double)_steelthickness;
+                return _steelthickness;
             }
             set {
                 if (value <= 0) {
@@ -78,27 +78,27 @@ namespace GALVADOR.Computation.Tank
         }
         public double TotalArea {
             get {
-                return (double)_totalarea;
+                return _totalarea;
             }
         }
         public double TotalVolume {
             get {
-                return (double)_totalvolume;
+                return _totalvolume;
             }
         }
         public double WaterVolume {
             get {
-                return (double)_watervolume;
+                return _watervolume;
             }
         }
         public double AvailableWaterVolume {
             get {
-                return (double)_availablewatervolume;
+                return _availablewatervolume;
             }
         }
         public double TankLoadPressure {
             get {
-                return (double)_tankloadpressure;
+                return _tankloadpressure;
             }
         }
 
@@ -126,22 +126,22 @@ namespace GALVADOR.Computation.Tank
                 areaunit.ConvFromSqMeter();
                 // Weight is the safety coefficient times (water volume × water density + steel
                 // volume × steel density), in kilogram-force.
-                forceunit.KilogrForce = (double)(_safetyloadcoef * ((double)_watervolume * WaterDensity.Value + (double)_steelvolume * SteelDensity.Value));
+                forceunit.KilogrForce = _safetyloadcoef * (_watervolume * WaterDensity.Value + _steelvolume * SteelDensity.Value);
                 forceunit.ConvFromKilogforce();
                 // Newtons over square metres gives the footprint pressure in pascal.
-                pressureunit.Pascal = (double)(forceunit.Newton / areaunit.SqMeter);
+                pressureunit.Pascal = forceunit.Newton / areaunit.SqMeter;
                 pressureunit.ConvFromPascal();
-                _tankloadpressure = (double)pressureunit.Pascal;
+                _tankloadpressure = pressureunit.Pascal;
             } else {
                 areaunit.SqFoot = TankSurface;
                 areaunit.ConvFromSqFoot();
                 // Imperial path: the weight is in pound-force from the imperial densities.
-                forceunit.PoundForce = (double)(_safetyloadcoef * ((double)_watervolume * WaterDensityImp.Value + (double)_steelvolume * SteelDensityImp.Value));
+                forceunit.PoundForce = _safetyloadcoef * (_watervolume * WaterDensityImp.Value + _steelvolume * SteelDensityImp.Value);
                 forceunit.ConvFromPoundforce();
                 // Divided by square inches, so the result is in psi, not per square foot.
-                pressureunit.PoundForcSqInch = (double)(forceunit.PoundForce / areaunit.SqInch);
+                pressureunit.PoundForcSqInch = forceunit.PoundForce / areaunit.SqInch;
                 pressureunit.ConvFromPoundForcSqInch();
-                _tankloadpressure = (double)pressureunit.PoundForcSqInch;
+                _tankloadpressure = pressureunit.PoundForcSqInch;
             }
         }
     }

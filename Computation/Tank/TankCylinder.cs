@@ -13,7 +13,7 @@ namespace GALVADOR.Computation.Tank
         double _internaldiameter;
         public double InternalDiameter {
             get {
-                return (double)_internaldiameter;
+                return _internaldiameter;
             }
             set {
                 if (value <= 0) {
@@ -40,39 +40,39 @@ namespace GALVADOR.Computation.Tank
 
             // Metric: the steel thickness is taken in metres.
             if (!_imperial) {
-                lenghtunit.Meter = (double)_steelthickness;
+                lenghtunit.Meter = _steelthickness;
                 lenghtunit.ConvFromMeter();
                 // The outer footprint uses the inner diameter plus the wall on both sides.
-                _totalarea = Circle.CalculateArea((double)_internaldiameter + (2 * lenghtunit.Meter));
-                areaunit.SqMeter = (double)_totalarea;
+                _totalarea = Circle.CalculateArea(_internaldiameter + (2 * lenghtunit.Meter));
+                areaunit.SqMeter = _totalarea;
                 areaunit.ConvFromSqMeter();
                 // Steel area is the shell ring only: outer circle minus inner circle.
-                _steelarea = Circle.CalculateArea((double)_internaldiameter + (2 * lenghtunit.Meter)) - Circle.CalculateArea((double)_internaldiameter);
+                _steelarea = Circle.CalculateArea(_internaldiameter + (2 * lenghtunit.Meter)) - Circle.CalculateArea(_internaldiameter);
                 // Cover is one plate as thick as the wall over the full outer circle.
-                _covervolume = (double)_steelthickness * Circle.CalculateArea((double)_internaldiameter + (2 * lenghtunit.Meter));
+                _covervolume = _steelthickness * Circle.CalculateArea(_internaldiameter + (2 * lenghtunit.Meter));
             } else {
                 // Imperial: thickness is entered in inches and used in feet to match the diameter.
-                lenghtunit.Inch = (double)_steelthickness;
+                lenghtunit.Inch = _steelthickness;
                 lenghtunit.ConvFromInch();
-                _totalarea = Circle.CalculateArea((double)_internaldiameter + (2 * lenghtunit.Foot));
-                areaunit.SqFoot = (double)_totalarea;
+                _totalarea = Circle.CalculateArea(_internaldiameter + (2 * lenghtunit.Foot));
+                areaunit.SqFoot = _totalarea;
                 areaunit.ConvFromSqFoot();
-                _steelarea = Circle.CalculateArea((double)_internaldiameter + (2 * lenghtunit.Foot)) - Circle.CalculateArea((double)_internaldiameter);
-                _covervolume = lenghtunit.Foot * Circle.CalculateArea((double)_internaldiameter + (2 * lenghtunit.Foot));
+                _steelarea = Circle.CalculateArea(_internaldiameter + (2 * lenghtunit.Foot)) - Circle.CalculateArea(_internaldiameter);
+                _covervolume = lenghtunit.Foot * Circle.CalculateArea(_internaldiameter + (2 * lenghtunit.Foot));
             }
 
             // Volumes use the inner section only. Water stops below the leeway, and the usable
             // part also excludes suction height.
-            _totalvolume = Circle.CalculateArea((double)_internaldiameter) * (double)_totalheight;
-            _watervolume = Circle.CalculateArea((double)_internaldiameter) * (double)(_totalheight - _leewayheight);
-            _availablewatervolume = Circle.CalculateArea((double)_internaldiameter) * (double)(_totalheight - (_suctionheight + _leewayheight));
+            _totalvolume = Circle.CalculateArea(_internaldiameter) * _totalheight;
+            _watervolume = Circle.CalculateArea(_internaldiameter) * (_totalheight - _leewayheight);
+            _availablewatervolume = Circle.CalculateArea(_internaldiameter) * (_totalheight - (_suctionheight + _leewayheight));
             // Steel is the shell ring over the full height plus one cover plate.
-            _steelvolume = (double)(_steelarea * _totalheight + _covervolume);
+            _steelvolume = _steelarea * _totalheight + _covervolume;
 
             if (!_imperial)
-                CalculateLoad(false, (double)areaunit.SqMeter);
+                CalculateLoad(false, areaunit.SqMeter);
             else
-                CalculateLoad(true, (double)areaunit.SqFoot);
+                CalculateLoad(true, areaunit.SqFoot);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace GALVADOR.Computation.Tank
 
         public double InternalLenght {
             get {
-                return (double)_internallenght;
+                return _internallenght;
             }
             set {
                 if (value <= 0) {
@@ -25,7 +25,7 @@ namespace GALVADOR.Computation.Tank
 
         public double InternalWidht {
             get {
-                return (double)_internalwidht;
+                return _internalwidht;
             }
             set {
                 if (value <= 0) {
@@ -49,37 +49,37 @@ namespace GALVADOR.Computation.Tank
 
             // Metric: here the thickness is taken in millimetres and converted to metres.
             if (!_imperial) {
-                lenghtunit.Milimeter = (double)_steelthickness;
+                lenghtunit.Milimeter = _steelthickness;
                 lenghtunit.ConvFromMilimeter();
                 // Outer footprint: each side grows by two wall thicknesses. Example: 4 × 3 m with
                 // 10 mm steel gives 4.02 × 3.02 ≈ 12.14 m².
-                _totalarea = (double)(_internalwidht + 2 * lenghtunit.Meter) * (double)(_internallenght + 2 * lenghtunit.Meter);
-                areaunit.SqMeter = (double)_totalarea;
+                _totalarea = (_internalwidht + 2 * lenghtunit.Meter) * (_internallenght + 2 * lenghtunit.Meter);
+                areaunit.SqMeter = _totalarea;
                 areaunit.ConvFromSqMeter();
-                _covervolume = lenghtunit.Meter * (double)areaunit.SqMeter;
+                _covervolume = lenghtunit.Meter * areaunit.SqMeter;
             } else {
-                lenghtunit.Inch = (double)_steelthickness;
+                lenghtunit.Inch = _steelthickness;
                 lenghtunit.ConvFromInch();
-                _totalarea = (double)(_internalwidht + 2 * lenghtunit.Foot) * (double)(_internallenght + 2 * lenghtunit.Foot);
-                areaunit.SqFoot = (double)_totalarea;
+                _totalarea = (_internalwidht + 2 * lenghtunit.Foot) * (_internallenght + 2 * lenghtunit.Foot);
+                areaunit.SqFoot = _totalarea;
                 areaunit.ConvFromSqFoot();
-                _covervolume = lenghtunit.Foot * (double)areaunit.SqFoot;
+                _covervolume = lenghtunit.Foot * areaunit.SqFoot;
             }
             // Steel area is the wall ring in plan, outer minus inner footprint, after either
             // branch.
-            _steelarea = (double)_totalarea - (double)_internalwidht * (double)_internallenght;
-            _totalvolume = (double)_internalwidht * (double)_internallenght * (double)_totalheight;
-            _watervolume = (double)_internalwidht * (double)_internallenght * (double)(_totalheight - _leewayheight);
+            _steelarea = _totalarea - _internalwidht * _internallenght;
+            _totalvolume = _internalwidht * _internallenght * _totalheight;
+            _watervolume = _internalwidht * _internallenght * (_totalheight - _leewayheight);
             // Usable water excludes both the leeway at the top and the suction height at the
             // bottom.
-            _availablewatervolume = (double)_internalwidht * (double)_internallenght * (double)(_totalheight - (_suctionheight + _leewayheight));
+            _availablewatervolume = _internalwidht * _internallenght * (_totalheight - (_suctionheight + _leewayheight));
             // Walls over the full height plus one cover plate of the outer footprint.
-            _steelvolume = (double)(_steelarea * _totalheight + _covervolume);
+            _steelvolume = _steelarea * _totalheight + _covervolume;
 
             if (!_imperial)
-                CalculateLoad(false, (double)areaunit.SqMeter);
+                CalculateLoad(false, areaunit.SqMeter);
             else
-                CalculateLoad(true, (double)areaunit.SqFoot);
+                CalculateLoad(true, areaunit.SqFoot);
         }
     }
 }

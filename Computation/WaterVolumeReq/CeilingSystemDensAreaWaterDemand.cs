@@ -13,7 +13,7 @@ namespace GALVADOR.Computation.WaterVolumeReq
 
         public double TotalFlow {
             get {
-                return (double)_totalflow;
+                return _totalflow;
             }
         }
 

@@ -14,12 +14,12 @@ namespace GALVADOR.Computation.WaterVolumeReq
 
         public double TotalFlow {
             get {
-                return (double)_totalflow;
+                return _totalflow;
             }
         }
         public double SprinklerK {
             get {
-                return (double)_sprinklerK;
+                return _sprinklerK;
             }
             set {
                 if (value <= 0) {

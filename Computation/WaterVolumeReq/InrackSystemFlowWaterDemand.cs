@@ -14,7 +14,7 @@ namespace GALVADOR.Computation.WaterVolumeReq
 
         public double TotalFlow {
             get {
-                return (double)_totalflow;
+                return _totalflow;
             }
         }
 

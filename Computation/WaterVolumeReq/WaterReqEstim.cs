@@ -13,25 +13,25 @@ namespace GALVADOR.Computation.WaterVolumeReq
 
         public double WaterVolumEstim {
             get {
-                return (double)_watervolumestim;
+                return _watervolumestim;
             }
         }
 
         public double CeilingSpkWaterVolEstim {
             get {
-                return (double)_ceilingspkwatervolestim;
+                return _ceilingspkwatervolestim;
             }
         }
 
         public double InrackSpkWaterVolEstim {
             get {
-                return (double)_inrackspkwatervolestim;
+                return _inrackspkwatervolestim;
             }
         }
 
         public double ManualHosesWaterVolEstim {
             get {
-                return (double)_manualhoseswatervolestim;
+                return _manualhoseswatervolestim;
             }
         }
 
