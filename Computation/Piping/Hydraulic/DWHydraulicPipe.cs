@@ -119,7 +119,6 @@ namespace GALVADOR.Computation.Piping.Hydraulic
             // equivalent length.
             double fricthead, equivlenghthead;
             Pressure staticpressure = new();
-            Lenght staticpressurethickness = new();
             Pressure frictionpressureloss = new();
             Pressure equivlenghtpressureloss = new();
             Pressure endstaticpressure = new();
@@ -132,9 +131,6 @@ namespace GALVADOR.Computation.Piping.Hydraulic
 
             //Subroutine to Calculate Static Pressure
             CalculateStaticPressure();
-
-            staticpressurethickness.Milimeter = _thickness;
-            staticpressurethickness.ConvFromMilimeter();
 
             staticpressure.Pascal = _staticpressure;
             staticpressure.ConvFromPascal();
