@@ -93,10 +93,8 @@ namespace GALVADOR.Data.Pipe {
 
             // Builds the list 50, 55, ... 150: the value at index v is 50 + 5v, so index 20 gives
             // 150.
-            int tmp = 50;
             for (int v = 0; v <= 20; v++) { 
-                _coefhwuserdefined[v] = tmp;
-                tmp = tmp + 5;
+                _coefhwuserdefined[v] = 50 + 5 * v;
             }
 
             // Equals 20 only while the loop bound and the array size stay in step.
