@@ -291,11 +291,11 @@ namespace GALVADOR.Data.Pipe {
         /// Converts metres to feet, e.g. 0.6 m is about 1.97 ft.
         /// </summary>
         public double GetFittingEquivFrictImp(int diameterindex, int fittingindex) {
-            UnitConv.Lenght TheDiameter = new UnitConv.Lenght() {
+            UnitConv.Lenght TheEquivLenght = new UnitConv.Lenght() {
                 Meter = _fittingequivfrict[diameterindex, fittingindex]
             };
-            TheDiameter.ConvFromMeter();
-            return TheDiameter.Foot;
+            TheEquivLenght.ConvFromMeter();
+            return TheEquivLenght.Foot;
         }
 
         public string GetFittingDescription(int descriptionindex, int descriptionlangindex) {
