@@ -15,7 +15,7 @@ namespace GALVADOR.FileMngr
             using BinaryReader readerpumpdata = new (stmpumpdata, Encoding.UTF8);
             string[] pumptechdata = new string[12];
             // The leading Int32 is read only to step past it; its value is not used.
-            int templength = readerpumpdata.ReadInt32();
+            readerpumpdata.ReadInt32();
 
             for (int i = 0; i <= 11; i++)
             {
@@ -46,7 +46,7 @@ namespace GALVADOR.FileMngr
             using FileStream stmpumpdata = new(PathFile, FileMode.Open, FileAccess.Read);
             using BinaryReader readerpumpdata = new(stmpumpdata, Encoding.UTF8);
            
-                int templength = readerpumpdata.ReadInt32();
+                readerpumpdata.ReadInt32();
                 // The test date is the first string after the leading Int32, so it is the same
                 // value as slot 0 of the specification import.
                 TestDate = readerpumpdata.ReadString();
@@ -65,7 +65,7 @@ namespace GALVADOR.FileMngr
 
             using FileStream stmpumpdata = new(PathFile, FileMode.Open, FileAccess.Read);
             using BinaryReader readerpumpdata = new(stmpumpdata, Encoding.UTF8);
-            int templength = readerpumpdata.ReadInt32();
+            readerpumpdata.ReadInt32();
           
             // Reading pump technical data to match beginning of test data 
             for (int i = 0; i <= 11; i++)
@@ -79,7 +79,7 @@ namespace GALVADOR.FileMngr
                 }
                 else
                 {
-                    (readerpumpdata.ReadInt32()).ToString();
+                    readerpumpdata.ReadInt32();
                 }
 
                 
