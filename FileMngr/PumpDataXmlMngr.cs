@@ -479,7 +479,6 @@ namespace GALVADOR.FileMngr
             { item.ReplaceNodes(TestNote); }
 
             //edit churm data
-            PumpTestTag = "";
             PumpTestTag = "churmdata";
             foreach (var item in result.Descendants(PumpTestTag).Elements("nomflowpercent"))
             { item.ReplaceNodes(PumpTestData[0, 0]); }
@@ -579,7 +578,6 @@ namespace GALVADOR.FileMngr
             // A file with no tests returns a 0 by 2 array.
             string[,] list = new string[Test.Count, 2];
             int n;
-            string PumpTestElement;
             //get Id s
             for (n = 1; n <= Test.Count; n++)
             {
@@ -588,11 +586,11 @@ namespace GALVADOR.FileMngr
                 // while each test carries exactly one Id and one date and no other element uses
                 // those names.
                 foreach (var item in pump.Descendants("Id").Take(n))
-                { PumpTestElement = (string)(item); list[n - 1, 0] = PumpTestElement; }
+                { list[n - 1, 0] = (string)(item); }
 
                 //get corresponding dates
                 foreach (var item in pump.Descendants("date").Take(n))
-                { PumpTestElement = (string)(item); list[n - 1, 1] = PumpTestElement; }
+                { list[n - 1, 1] = (string)(item); }
             }
             return list;
         }
