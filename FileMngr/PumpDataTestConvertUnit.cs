@@ -6,10 +6,6 @@ namespace GALVADOR.FileMngr
     {
         // Conversion Classes
         internal static Flow _flow = new Flow();
-        /// <summary>
-        /// This converter is never used in the conversion below.
-        /// </summary>
-        internal static Pressure _staticpressure = new Pressure ();
         internal static Pressure _pressure = new Pressure();
        
 
