@@ -1,5 +1,5 @@
 using GALVADOR.UnitConv;
-using CPU = GALVADOR.Computation.Pump;
+using CalcPump = GALVADOR.Computation.Pump;
 
 
 namespace GALVADOR.InterfUnitAppComp.Pump
@@ -116,7 +116,7 @@ namespace GALVADOR.InterfUnitAppComp.Pump
                 return _pumpperfeval.RatingOverload;
                 }
             }
-        internal CPU.PumpPerformEval _pumpperfeval = new();
+        internal CalcPump.PumpPerformEval _pumpperfeval = new();
         public PumpPerformEvalIe()
             {
             }

@@ -1,5 +1,5 @@
 using GALVADOR.UnitConv;
-using CPU = GALVADOR.Computation.Pump;
+using CalcPump = GALVADOR.Computation.Pump;
 
 
 namespace GALVADOR.InterfUnitAppComp.Pump
@@ -337,7 +337,7 @@ namespace GALVADOR.InterfUnitAppComp.Pump
         internal Pressure _adjustedtestchurnpressure = new();
         internal Pressure _adjustedtestnominalpressure = new();
         internal Pressure _adjustedtestoverloadpressure = new();
-        internal CPU.PumpPerformance _pumpperformance = new();
+        internal CalcPump.PumpPerformance _pumpperformance = new();
         public PumpPerformanceIe()
             {
             _imperial = false;

@@ -1,5 +1,5 @@
 using GALVADOR.UnitConv;
-using CPU = GALVADOR.Computation.Pump;
+using CalcPump = GALVADOR.Computation.Pump;
 
 
 namespace GALVADOR.InterfUnitAppComp.Pump
@@ -86,7 +86,7 @@ namespace GALVADOR.InterfUnitAppComp.Pump
                 return _pumpstartfmds.MainPumpThreeSPress;
                 }
             }
-        internal CPU.PumpStartPressureFmds _pumpstartfmds = new();
+        internal CalcPump.PumpStartPressureFmds _pumpstartfmds = new();
         public PumpStartPressureFmdsIe()
             {
             }

@@ -1,5 +1,5 @@
 using GALVADOR.UnitConv;
-using CPU = GALVADOR.Computation.Pump;
+using CalcPump = GALVADOR.Computation.Pump;
 
 
 namespace GALVADOR.InterfUnitAppComp.Pump
@@ -77,7 +77,7 @@ namespace GALVADOR.InterfUnitAppComp.Pump
                 return _pumpstartnfpa.MainPumpThreeSPress;
                 }
             }
-        internal CPU.PumpStartPressureNfpa _pumpstartnfpa = new();
+        internal CalcPump.PumpStartPressureNfpa _pumpstartnfpa = new();
         public PumpStartPressureNfpaIe()
             {
             }

@@ -1,5 +1,5 @@
 using GALVADOR.UnitConv;
-using CPU = GALVADOR.Computation.Pump;
+using CalcPump = GALVADOR.Computation.Pump;
 
 
 namespace GALVADOR.InterfUnitAppComp.Pump
@@ -76,7 +76,7 @@ namespace GALVADOR.InterfUnitAppComp.Pump
                 return _pumpstartune.MainPumpThreeSPress;
                 }
             }
-        internal CPU.PumpStartPressureUne _pumpstartune = new();
+        internal CalcPump.PumpStartPressureUne _pumpstartune = new();
         public PumpStartPressureUneIe()
             {
             }

@@ -1,5 +1,5 @@
 using GALVADOR.UnitConv;
-using CPU = GALVADOR.Computation.Pump;
+using CalcPump = GALVADOR.Computation.Pump;
 
 
 namespace GALVADOR.InterfUnitAppComp.Pump
@@ -131,7 +131,7 @@ namespace GALVADOR.InterfUnitAppComp.Pump
                 return _overloadpressure.PoundForcSqInch;
                 }
             }
-        internal CPU.PumpTheorData _pumptheordata = new();
+        internal CalcPump.PumpTheorData _pumptheordata = new();
         internal Flow _inputnominalflow = new();
         internal Pressure _inputnominalpressure = new();
         internal Flow _nominalflow = new();

@@ -1,4 +1,4 @@
-using CPU = GALVADOR.Computation.Piping.Mechanical;
+using CalcBreakPressure = GALVADOR.Computation.Piping.Mechanical;
 using GALVADOR.UnitConv;
 
 
@@ -95,7 +95,7 @@ namespace GALVADOR.InterfUnitAppComp.Piping.Mechanical
         internal Lenght _thickness = new();
         internal Pressure _yieldlimit = new();
         internal Pressure _breakpressure = new();
-        internal CPU.BreakPressurePipe _breakpressurepipe = new();
+        internal CalcBreakPressure.BreakPressurePipe _breakpressurepipe = new();
         public BreakPressurePipeIe()
             {
             _imperial = false;
