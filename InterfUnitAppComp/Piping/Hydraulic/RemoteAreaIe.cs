@@ -30,7 +30,7 @@ namespace GALVADOR.InterfUnitAppComp.Piping.Hydraulic
         /// <summary>
         /// These two string constants are not read anywhere in the code shown here.
         /// </summary>
-        internal const string _dad = "DensAreaDimen", _nsp="NumSpkPress";
+        internal const string _densareadimen = "DensAreaDimen", _numspkpress = "NumSpkPress";
         public bool ImperialUnit
         { set => _imperial = value; get => _imperial; }
         public bool ESFRSpkCalculation
