@@ -6,7 +6,7 @@ namespace GALVADOR.InterfUnitAppComp.Tank
     /// Exposes the computation Cylinder type unchanged, adding only a public parameterless
     /// constructor.
     /// </summary>
-    public class CylinderIe : Cylinder //CylinderIe
+    public class CylinderIe : Cylinder
     {
         public CylinderIe() : base()
         {

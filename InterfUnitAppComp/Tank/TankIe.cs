@@ -1,6 +1,6 @@
 using GALVADOR.UnitConv;
 
-namespace GALVADOR.InterfUnitAppComp.Tank //TankIe
+namespace GALVADOR.InterfUnitAppComp.Tank
 {
     /// <summary>
     /// Shared inputs and outputs for tank front ends. Derived classes must fill the output fields

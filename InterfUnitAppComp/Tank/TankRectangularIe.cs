@@ -1,6 +1,6 @@
 using GALVADOR.Computation.Tank;
 using GALVADOR.UnitConv;
-namespace GALVADOR.InterfUnitAppComp.Tank //TankRectangularIe
+namespace GALVADOR.InterfUnitAppComp.Tank
 {
     /// <summary>
     /// Rectangular tank front end. It adds internal length and width to the shared tank inputs.
