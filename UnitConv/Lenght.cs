@@ -93,9 +93,7 @@ namespace GALVADOR.UnitConv
     public void ConvFromMeter()
     {
       _milimeter = _meter * ConstLenghtMeterMilimeter;
-      // Reads through the Meter property; it returns _meter, so the result matches the field
-      // reads.
-      _centimeter = Meter * ConstLenghtMeterCentimeter;
+      _centimeter = _meter * ConstLenghtMeterCentimeter;
       _foot = _meter * ConstLenghtMeterFoot;
       _inch = _meter * ConstLengthMeterInch;
     }
@@ -112,7 +110,7 @@ namespace GALVADOR.UnitConv
     {
       // _meter must be assigned before the lines that read it.
       _meter = _milimeter / ConstLenghtMeterMilimeter;
-      _centimeter = Meter * ConstLenghtMeterCentimeter;
+      _centimeter = _meter * ConstLenghtMeterCentimeter;
       _foot = _meter * ConstLenghtMeterFoot;
       _inch = _meter * ConstLengthMeterInch;
     }
@@ -121,7 +119,7 @@ namespace GALVADOR.UnitConv
     {
       // Example: 10 ft / 3.28084 ≈ 3.048 m, then 304.8 cm and 120 in.
       _meter = _foot / ConstLenghtMeterFoot;
-      _centimeter = Meter * ConstLenghtMeterCentimeter;
+      _centimeter = _meter * ConstLenghtMeterCentimeter;
       _milimeter = _meter * ConstLenghtMeterMilimeter;
       _inch = _meter * ConstLengthMeterInch;
     }
@@ -129,7 +127,7 @@ namespace GALVADOR.UnitConv
     public void ConvFromInch()
     {
       _meter = _inch / ConstLengthMeterInch;
-      _centimeter = Meter * ConstLenghtMeterCentimeter;
+      _centimeter = _meter * ConstLenghtMeterCentimeter;
       _milimeter = _meter * ConstLenghtMeterMilimeter;
       _foot = _meter * ConstLenghtMeterFoot;
     }
